@@ -25,6 +25,7 @@ namespace BririRio.Services
                 Stream stream = response.GetResponseStream();
                 StreamReader sr = new StreamReader(stream, Encoding.UTF8);
                 string jsonStr = sr.ReadToEnd();
+                response.Close();
                 authData = ((ResponseAuth)ConvertStruct.ToObject(jsonStr, typeof(ResponseAuth)));
             }
             catch (Exception)
@@ -47,6 +48,7 @@ namespace BririRio.Services
                     Stream stream = resp.GetResponseStream();
                     StreamReader sr = new StreamReader(stream, Encoding.UTF8);
                     string jsonStr = sr.ReadToEnd();
+                    resp.Close();
                     authData = ((ResponseAuth)ConvertStruct.ToObject(jsonStr, typeof(ResponseAuth)));
 
                 }

@@ -29,6 +29,7 @@ namespace BririRio.Services
                 Stream stream = response.GetResponseStream();
                 StreamReader sr = new StreamReader(stream, Encoding.UTF8);
                 retvalue = sr.ReadLine();
+                response.Close();
             }
             catch (Exception ex)
             {
@@ -64,6 +65,7 @@ namespace BririRio.Services
                 Stream stream = response.GetResponseStream();
                 StreamReader sr = new StreamReader(stream, Encoding.UTF8);
                 retvalue = sr.ReadLine();
+                response.Close();
             }
             catch (Exception ex)
             {
@@ -106,6 +108,7 @@ namespace BririRio.Services
                 Stream stream = response.GetResponseStream();
                 StreamReader sr = new StreamReader(stream, Encoding.UTF8);
                 retvalue = sr.ReadLine();
+                response.Close();
             }
             catch (Exception ex)
             {

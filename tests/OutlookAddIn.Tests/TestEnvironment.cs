@@ -1,5 +1,9 @@
+using BririRio.Services;
+using ServerStandIn;
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,14 +11,30 @@ using Xunit;
 
 namespace OutlookAddIn.Tests
 {
-    /// <summary>Keeps the tests' settings file in a folder of their own, away from the user's.</summary>
+    /// <summary>Keeps the tests' settings file in a folder of their own, away from the user's, and starts
+    /// the server stand-in on a free loopback port.</summary>
     public static class TestEnvironment
     {
+        public static readonly Server RunningServer;
+        private static readonly int port;
+
         static TestEnvironment()
         {
             var folder = Path.Combine(Path.GetTempPath(), "OutlookAddIn.Tests." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
+
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            RunningServer = new Server(port);
+        }
+
+        /// <summary>Settings that point at the server stand-in, with a seeded user's login.</summary>
+        public static Settings ServerSettings()
+        {
+            return new Settings { applicationToken = RunningServer.ApplicationToken, norsarixHost = $"http://127.0.0.1:{port}/", login = "ivanov", password = "ivanov1" };
         }
 
         public static void Init()
