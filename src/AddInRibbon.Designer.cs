@@ -18,6 +18,8 @@ namespace BririRio
         {
             this.tab1 = this.Factory.CreateRibbonTab();
             this.group1 = this.Factory.CreateRibbonGroup();
+            this.btCreateTask = this.Factory.CreateRibbonButton();
+            this.btCreateMessage = this.Factory.CreateRibbonButton();
             this.btSettings = this.Factory.CreateRibbonButton();
             // 
             // tab1
@@ -28,9 +30,23 @@ namespace BririRio
             // 
             // group1
             // 
+            this.group1.Items.Add(this.btCreateTask);
+            this.group1.Items.Add(this.btCreateMessage);
             this.group1.Items.Add(this.btSettings);
             this.group1.Label = "NORSARIX";
             this.group1.Name = "group1";
+            // 
+            // btCreateTask
+            // 
+            this.btCreateTask.Label = "Создать задачу";
+            this.btCreateTask.Name = "btCreateTask";
+            this.btCreateTask.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.btCreateTask_Click);
+            // 
+            // btCreateMessage
+            // 
+            this.btCreateMessage.Label = "Создать сообщение";
+            this.btCreateMessage.Name = "btCreateMessage";
+            this.btCreateMessage.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.btCreateMessage_Click);
             // 
             // btSettings
             // 
@@ -48,6 +64,8 @@ namespace BririRio
 
         internal Microsoft.Office.Tools.Ribbon.RibbonTab tab1;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup group1;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btCreateTask;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btCreateMessage;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton btSettings;
     }
 

@@ -44,12 +44,17 @@ namespace OutlookAddIn.Tests
         /// <summary>Types into a shown form's text box, as the user would.</summary>
         public static void Type(Form form, string name, string text)
         {
-            form.Controls.Find(name, true)[0].Text = text;
+            Find<Control>(form, name).Text = text;
         }
 
         public static void Click(Form form, string name)
         {
-            ((Button)form.Controls.Find(name, true)[0]).PerformClick();
+            Find<Button>(form, name).PerformClick();
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
         }
     }
 }
