@@ -50,11 +50,11 @@ namespace BririRio.Models
 
         /// <summary>
         /// Order matters: the attachment must be written to disk before upload, since the upload
-        /// reads from filePath.
+        /// reads from filePath. A model built from a path is uploaded from that path.
         /// </summary>
         public bool UploadFile(Services.Settings settings, ResponseAuth authData)
         {
-            if (!SaveFile())
+            if (_attachment != null && !SaveFile())
                 return false;
 
             fileGuid = FileUploadSevice.UploadFile(settings, authData, filePath);

@@ -81,6 +81,15 @@ namespace BririRio.Models
             // 03\/07\/2024 23:59:59; the time of EndDate is ignored.
             data.AddItem("EndDate", $"{EndDate.Month.ToString("D2")}\\/{EndDate.Day.ToString("D2")}\\/{EndDate.Year.ToString("D4")} 23:59:59");
             data.AddItem("Priority", Priority.ToString());
+            if (Category != null)
+            {
+                var categoryItem = data.AddItem("Category", null);
+                categoryItem.Data = new WebData();
+                categoryItem.Data.AddItem("Id", Category.Id.ToString());
+                categoryItem.Data.AddItem("TypeUid", Category.TypeUid);
+                categoryItem.Data.AddItem("Uid", Category.Uid);
+                categoryItem.Data.AddItem("Name", Category.Name);
+            }
             
             var attachmentsItem = data.AddItem("Attachments", null);
             foreach (var attachment in this.Attachments)

@@ -43,6 +43,7 @@ namespace BririRio.Services
                     webrequest.ContentLength = buf.Length;
                     Stream RequestStream = webrequest.GetRequestStream();
                     RequestStream.Write(buf, 0, buf.Length);
+                    RequestStream.Close();
 
                     WebResponse resp = webrequest.GetResponse() as HttpWebResponse;
                     Stream stream = resp.GetResponseStream();

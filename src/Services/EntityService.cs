@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Web;
 using BririRio.Models;
 
 namespace BririRio.Services
@@ -45,7 +46,7 @@ namespace BririRio.Services
 
 		public static WebData LoadEntityTree(Settings settings, ResponseAuth authData, string typeUid, string entityId, string entityTree)
 		{
-			var url = String.Format("{0}API/REST/Entity/LoadTree?type={1}&id={2}&select={3}", settings.norsarixHost, typeUid, entityId, entityTree);
+			var url = String.Format("{0}API/REST/Entity/LoadTree?type={1}&id={2}&select={3}", settings.norsarixHost, typeUid, entityId, HttpUtility.UrlEncode(entityTree));
 
 			var webResponse = WebRequestService.DoWebRequest(settings, authData, url, "GET");
 
@@ -58,7 +59,7 @@ namespace BririRio.Services
 			var filterProviderUid = "";
 			var filterProviderData = "";
 			var url = String.Format("{0}API/REST/Entity/Count?type={1}&eqlQuery={2}&filterProviderUid={3}&filterProviderData={4}&filter={5}",
-				settings.norsarixHost, typeUid, eqlQuery, filterProviderUid, filterProviderData, filter);
+				settings.norsarixHost, typeUid, eqlQuery, filterProviderUid, filterProviderData, HttpUtility.UrlEncode(filter));
 
 			var webResponse = WebRequestService.DoWebRequest(settings, authData, url, "GET");
 
@@ -88,7 +89,7 @@ namespace BririRio.Services
 				var filterProviderUid = "";
 				var filterProviderData = "";
 				var url = String.Format("{0}API/REST/Entity/Query?type={1}&q={2}&limit={3}&offset={4}&sort={5}&filterProviderUid={6}&filterProviderData={7}&filter={8}",
-					settings.norsarixHost, typeUid, eqlQuery, limit, count, sort, filterProviderUid, filterProviderData, filter);
+					settings.norsarixHost, typeUid, HttpUtility.UrlEncode(eqlQuery), limit, count, HttpUtility.UrlEncode(sort), filterProviderUid, filterProviderData, HttpUtility.UrlEncode(filter));
 
 				var webResponse = WebRequestService.DoWebRequest(settings, authData, url, "GET");
 
@@ -116,7 +117,7 @@ namespace BririRio.Services
 				var filterProviderUid = "";
 				var filterProviderData = "";
 				var url = String.Format("{0}API/REST/Entity/QueryTree?type={1}&q={2}&select={3}&limit={4}&offset={5}&sort={6}&filterProviderUid={7}&filterProviderData={8}&filter={9}",
-					settings.norsarixHost, typeUid, eqlQuery, entityTree, limit, count, sort, filterProviderUid, filterProviderData, filter);
+					settings.norsarixHost, typeUid, HttpUtility.UrlEncode(eqlQuery), HttpUtility.UrlEncode(entityTree), limit, count, HttpUtility.UrlEncode(sort), filterProviderUid, filterProviderData, HttpUtility.UrlEncode(filter));
 
 				var webResponse = WebRequestService.DoWebRequest(settings, authData, url, "GET");
 

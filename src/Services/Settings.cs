@@ -29,9 +29,10 @@ namespace BririRio.Services
         public bool Read()
         {
             bool result = true;
+            XmlTextReader r = null;
             try
             {
-                XmlTextReader r = new XmlTextReader(_settingsPath);
+                r = new XmlTextReader(_settingsPath);
                 r.XmlResolver = null;
 
                 while (r.Read())
@@ -57,6 +58,7 @@ namespace BririRio.Services
             }
             catch
             {
+                if (r != null) r.Close();
                 result = false;
             }
 

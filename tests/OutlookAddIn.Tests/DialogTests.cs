@@ -44,8 +44,8 @@ namespace OutlookAddIn.Tests
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
 
-            var task = EntityService.LoadEntityList(settings, null, "298b2c71-619f-463c-95b2-8e029085680d", "", "", 10, "").Single();
-            Assert.Equal("Тема письма", task.GetItemByNameCaseSensitive("Subject").Value);
+            var task = EntityService.LoadEntityList(settings, null, "298b2c71-619f-463c-95b2-8e029085680d", "", "", 10, "")
+                .Single(t => t.GetItemByNameCaseSensitive("Subject").Value == "Тема письма");
             Assert.Equal(executor, task.GetItemByNameCaseSensitive("Executor").Data.GetItemByNameCaseSensitive("Uid").Value);
             Assert.Equal(informTo, task.GetItemByNameCaseSensitive("InformTo").DataArray.Select(u => u.GetItemByNameCaseSensitive("Uid").Value));
             Assert.Equal("2", task.GetItemByNameCaseSensitive("Priority").Value);

@@ -88,6 +88,29 @@ namespace OutlookAddIn.Tests
         }
 
         [Fact]
+        public void TaskServiceSendsTheTaskWithItsCategory()
+        {
+            var settings = ServerSettings();
+            var category = new WebData();
+            category.AddItem("Name", "Входящие");
+            var categoryType = Guid.NewGuid().ToString();
+            var categoryId = EntityService.InsertEntity(settings, null, categoryType, category);
+            var task = new TaskModel
+            {
+                Subject = "Тема",
+                Executor = UserListService.GetUsersList(settings, null)[0],
+                Category = new TaskCategoryModel(EntityService.LoadEntity(settings, null, categoryType, categoryId.ToString())),
+                Attachments = new AttachmentModel[0],
+                InformTo = new UserModel[0]
+            };
+
+            var id = TaskService.CreateTask(settings, null, task);
+            var sent = EntityService.LoadEntity(settings, null, "298b2c71-619f-463c-95b2-8e029085680d", id).GetItemByNameCaseSensitive("Category");
+            Assert.Equal(task.Category.Uid, sent.Data.GetItemByNameCaseSensitive("Uid").Value);
+            Assert.Equal("Входящие", sent.Data.GetItemByNameCaseSensitive("Name").Value);
+        }
+
+        [Fact]
         public void OutlookAttachmentUploadsAndDeletesItsTempCopy()
         {
             var settings = ServerSettings();
@@ -102,8 +125,10 @@ namespace OutlookAddIn.Tests
             Assert.False(File.Exists(attachment.filePath));
 
             var path = Path.GetTempFileName();
+            File.WriteAllBytes(path, bytes);
             var fromPath = new AttachmentModel(path);
-            Assert.False(fromPath.UploadFile(settings, null));
+            Assert.True(fromPath.UploadFile(settings, null));
+            Assert.Equal(bytes, RunningServer.Files[fromPath.fileGuid]);
             fromPath.DeleteFile();
             Assert.True(File.Exists(path));
             File.Delete(path);
