@@ -63,7 +63,7 @@ namespace BririRio.Models
 
             // The service returns the Uid as a quoted string; removing the quotes leaves the bare
             // Uid.
-            fileGuid = fileGuid.Replace("\"", default(string));
+            fileGuid = fileGuid.Replace("\"", string.Empty);
             return true;
         }
 

@@ -1,12 +1,10 @@
-using System;
-
 namespace BririRio.Models
 {
     public class TaskCategoryModel
     {
         private WebData data;
 
-        public long Id => Int64.Parse((data.GetItemByNameCaseSensitive("Id").Value));
+        public long Id => long.Parse(data.GetItemByNameCaseSensitive("Id").Value);
         public string TypeUid => data.GetItemByNameCaseSensitive("TypeUid").Value;
         public string Uid => data.GetItemByNameCaseSensitive("Uid").Value;
         public string Name => data.GetItemByNameCaseSensitive("Name").Value;

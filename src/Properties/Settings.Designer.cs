@@ -11,7 +11,7 @@ namespace BririRio.Properties
 
 		static Settings()
 		{
-			defaultInstance = (BririRio.Properties.Settings)global::System.Configuration.ApplicationSettingsBase.Synchronized((global::System.Configuration.ApplicationSettingsBase)new BririRio.Properties.Settings());
+			defaultInstance = (BririRio.Properties.Settings)global::System.Configuration.ApplicationSettingsBase.Synchronized(new BririRio.Properties.Settings());
 		}
 	}
 }

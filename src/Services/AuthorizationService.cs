@@ -26,7 +26,7 @@ namespace BririRio.Services
                 StreamReader sr = new StreamReader(stream, Encoding.UTF8);
                 string jsonStr = sr.ReadToEnd();
                 response.Close();
-                authData = ((ResponseAuth)ConvertStruct.ToObject(jsonStr, typeof(ResponseAuth)));
+                authData = (ResponseAuth)ConvertStruct.ToObject(jsonStr, typeof(ResponseAuth));
             }
             catch (Exception)
             {
@@ -50,7 +50,7 @@ namespace BririRio.Services
                     StreamReader sr = new StreamReader(stream, Encoding.UTF8);
                     string jsonStr = sr.ReadToEnd();
                     resp.Close();
-                    authData = ((ResponseAuth)ConvertStruct.ToObject(jsonStr, typeof(ResponseAuth)));
+                    authData = (ResponseAuth)ConvertStruct.ToObject(jsonStr, typeof(ResponseAuth));
 
                 }
                 catch
