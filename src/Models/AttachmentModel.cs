@@ -33,8 +33,6 @@ namespace BririRio.Models
 
         public AttachmentModel(Attachment attachment)
         {
-            // Assigns the property to itself, so filePath stays null until SaveFile sets it.
-            this.filePath = filePath;
             this.fileName = attachment.FileName;
             this.fileSize = attachment.Size;
             this._attachment = attachment;

@@ -50,14 +50,12 @@ namespace BririRio.Models
 
         public WebDataItem GetItemByNameCaseInsensitive(string name)
         {
-            WebDataItem item = this.Items.Where(i => i.Name.ToLower() == name.ToLower()).FirstOrDefault();
-            return item;
+            return this.Items.Where(i => i.Name.ToLower() == name.ToLower()).FirstOrDefault();
         }
 
         public WebDataItem GetItemByNameCaseSensitive(string name)
         {
-            WebDataItem item = this.Items.Where(i => i.Name == name).FirstOrDefault();
-            return item;
+            return this.Items.Where(i => i.Name == name).FirstOrDefault();
         }
 
         public WebDataItem AddItem(WebDataItem item)
@@ -96,8 +94,7 @@ namespace BririRio.Models
                 ms.Position = 0;
                 using (StreamReader r = new StreamReader(ms))
                 {
-                    string result = r.ReadToEnd();
-                    return result;
+                    return r.ReadToEnd();
                 }
             }
         }

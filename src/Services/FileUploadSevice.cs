@@ -11,8 +11,7 @@ namespace BririRio.Services
         /// </summary>
         public static string UploadFile(Settings settings, ResponseAuth authData, string fileName)
         {
-            string result = WebRequestService.DoUploadFile(settings, authData, string.Format("{0}API/REST/Files/Upload", settings.norsarixHost), "POST", fileName);
-            return result;
+            return WebRequestService.DoUploadFile(settings, authData, string.Format("{0}API/REST/Files/Upload", settings.norsarixHost), "POST", fileName);
         }
     }
 }

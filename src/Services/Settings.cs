@@ -37,8 +37,7 @@ namespace BririRio.Services
 
                 while (r.Read())
                 {
-                    XmlNodeType nType = r.NodeType;
-                    if (nType == XmlNodeType.Element)
+                    if (r.NodeType == XmlNodeType.Element)
                     {
                         if (r.Name == "BririRioSettings")
                         {

@@ -10,10 +10,7 @@ namespace BririRio.Services
         public static string CreateTask(Settings settings, ResponseAuth authData, TaskModel task)
         {
             var url = string.Format("{0}API/REST/Tasks/Create", settings.norsarixHost);
-            var verb = "POST";
-            var data = task.GetWebData();
-            var result = WebRequestService.DoWebRequest(settings, authData, url, verb, data);
-            return result;
+            return WebRequestService.DoWebRequest(settings, authData, url, "POST", task.GetWebData());
         }
     }
 }
