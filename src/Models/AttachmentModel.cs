@@ -55,7 +55,7 @@ namespace BririRio.Models
             if (_attachment != null && !SaveFile())
                 return false;
 
-            fileGuid = FileUploadSevice.UploadFile(settings, authData, filePath);
+            fileGuid = FileUploadService.UploadFile(settings, authData, filePath);
             if (string.IsNullOrEmpty(fileGuid))
                 return false;
 
@@ -122,12 +122,12 @@ namespace BririRio.Models
             var data = new WebData();
             data.AddItem("TypeUid", "d4553858-96c6-4ed5-87dd-7a0429bf5cf3");
             data.AddItem("Name", this.fileName);
-            var attachmetItem = data.AddItem("File", null);
+            var attachmentItem = data.AddItem("File", null);
 
-            attachmetItem.Data = new WebData();
-            attachmetItem.Data.AddItem("Uid", this.fileGuid);
-            attachmetItem.Data.AddItem("Name", this.fileName);
-            attachmetItem.Data.AddItem("FileSize", this.fileSize.ToString());
+            attachmentItem.Data = new WebData();
+            attachmentItem.Data.AddItem("Uid", this.fileGuid);
+            attachmentItem.Data.AddItem("Name", this.fileName);
+            attachmentItem.Data.AddItem("FileSize", this.fileSize.ToString());
             return data;
         }
 

@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 
 namespace BririRio.Services
 {
-    public static class FileUploadSevice
+    public static class FileUploadService
     {
         /// <summary>
         /// Returns the raw response body from the upload endpoint; callers treat null or empty as
